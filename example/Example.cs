@@ -1,5 +1,4 @@
-// The start, doing the engine's part: a scene whose generator blows gusts across (0,0) to (10,0),
-// enabled for 20 frames of 0.25 s, then disabled.
+// The start, doing the engine's part: gusts blown across (0,0) to (10,0), disabled after 5 s.
 using System;
 using System.Linq;
 using UnityEngine;
@@ -13,11 +12,10 @@ var wind = new WindGenerator
 var generator = new GameObject(new SpriteRenderer(), wind);
 generator.transform.parent = root;
 wind.enabled = true;
-for (int frame = 1; frame <= 20; frame++)
+for (int frame = 1; frame <= 24; frame++)
 {
     MonoBehaviour.Frame(0.25f);
     var gusts = root.children.Where(c => c != generator.transform);
     Console.WriteLine($"{frame * 0.25f:0.00} s:" + string.Concat(gusts.Select(g => $" ({g.position.x:0.##}, {g.position.y:0.##})")));
+    if (frame == 20) wind.enabled = false;
 }
-wind.enabled = false;
-Console.WriteLine($"disabled: {root.children.Count - 1} gusts");

@@ -23,6 +23,7 @@ public class WindGenerator : MonoBehaviour
 
     void OnDisable()
     {
+        StopAllCoroutines();
         for (int i = 0; i < ws.Count; i++)
         {
             Destroy(ws[i]);
@@ -68,6 +69,7 @@ public class WindGenerator : MonoBehaviour
             yield return null;
         }
 
+        ws.Remove(w.gameObject);
         Destroy(w.gameObject);
     }
 }

@@ -8,7 +8,7 @@ using System.Reflection;
 namespace UnityEngine;
 
 // The scripts are 2D: vectors lie in the plane.
-public record struct Vector3(float x, float y, float z = 0)
+public record struct Vector3(float x, float y)
 {
     public static Vector3 operator -(Vector3 a, Vector3 b) => new(a.x - b.x, a.y - b.y);
     public static Vector3 Lerp(Vector3 a, Vector3 b, float t) => new(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t);
@@ -50,15 +50,15 @@ public class SpriteRenderer : Component { public bool enabled = true; }
 
 public class MonoBehaviour : Component
 {
-    // Each coroutine with the time it still waits.
-    static List<(IEnumerator, float)> coroutines = new();
+    // Each coroutine with its owner and the time it still waits.
+    static List<(MonoBehaviour, IEnumerator, float)> coroutines = new();
 
     public bool enabled { set => GetType().GetMethod(value ? "OnEnable" : "OnDisable", BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(this, null); }
 
     public static GameObject Instantiate(GameObject original, Vector3 position, Quaternion rotation) => new() { transform = { position = position } };
     public static void Destroy(GameObject g) => g.transform.parent = null;
-    public void StartCoroutine(IEnumerator e) => Run(e);
-    static void Run(IEnumerator e) { if (e.MoveNext()) coroutines.Add((e, (e.Current as WaitForSeconds)?.seconds ?? 0)); }
+    public void StartCoroutine(IEnumerator e) { if (e.MoveNext()) coroutines.Add((this, e, (e.Current as WaitForSeconds)?.seconds ?? 0)); }
+    public void StopAllCoroutines() => coroutines.RemoveAll(c => c.Item1 == this);
 
     // The engine's loop: resumes each coroutine whose wait is over.
     public static void Frame(float deltaTime)
@@ -66,8 +66,8 @@ public class MonoBehaviour : Component
         Time.deltaTime = deltaTime;
         var due = coroutines;
         coroutines = new();
-        foreach (var (e, wait) in due)
-            if (wait > deltaTime) coroutines.Add((e, wait - deltaTime));
-            else Run(e);
+        foreach (var (m, e, wait) in due)
+            if (wait > deltaTime) coroutines.Add((m, e, wait - deltaTime));
+            else m.StartCoroutine(e);
     }
 }
