@@ -45,24 +45,24 @@ public class WindGenerator : MonoBehaviour
         Vector3 dir = LT.position - RT.position;
         // Perpendicular to the marker line, and gusts move along its negative. For example, LT
         // (0,0) and RT (10,0) give (0,-10), so gusts drift upward.
-        Vector2 angle = new Vector2(-dir.y, dir.x);
+        Vector2 normal = new Vector2(-dir.y, dir.x);
 
-        StartCoroutine(MoveWind1(w.transform, Wind1_Distance, Wind1_Speed + Random.Range(-Wind1_SpeedVariability, Wind1_SpeedVariability), angle));
+        StartCoroutine(MoveWind1(w.transform, Wind1_Distance, Wind1_Speed + Random.Range(-Wind1_SpeedVariability, Wind1_SpeedVariability), normal));
 
         yield return new WaitForSeconds(Random.Range(TimeDelay.x, TimeDelay.y));
 
         StartCoroutine(WindType1());
     }
 
-    IEnumerator MoveWind1(Transform w, float distance, float speed, Vector2 Angle)
+    IEnumerator MoveWind1(Transform w, float distance, float speed, Vector2 normal)
     {
         Vector3 c = w.position;
 
         while (Vector2.Distance(w.position, c) < distance)
         {
-            // MoveTowards caps each step at speed times frame time, so Angle's length sets
+            // MoveTowards caps each step at speed times frame time, so normal's length sets
             // direction only.
-            w.position = Vector2.MoveTowards(w.position, (Vector2)w.position - Angle, speed * Time.deltaTime);
+            w.position = Vector2.MoveTowards(w.position, (Vector2)w.position - normal, speed * Time.deltaTime);
             yield return null;
         }
 
