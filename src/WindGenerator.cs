@@ -36,7 +36,7 @@ public class WindGenerator : MonoBehaviour
         // Spawn between 10% and 90% along the marker line, never at either end.
         Vector2 p = Vector2.Lerp(LT.position, RT.position, Random.Range(0.1f, 0.9f));
 
-        GameObject w = Instantiate(Wind1, p, Quaternion.identity);
+        GameObject w = Instantiate(Wind1, p, Quaternion.identity) as GameObject;
 
         w.transform.parent = transform.parent;
 
@@ -49,7 +49,8 @@ public class WindGenerator : MonoBehaviour
 
         StartCoroutine(MoveWind1(w.transform, Wind1_Distance, Wind1_Speed + Random.Range(-Wind1_SpeedVariability, Wind1_SpeedVariability), normal));
 
-        yield return new WaitForSeconds(Random.Range(TimeDelay.x, TimeDelay.y));
+        float Delay = Random.Range(TimeDelay.x, TimeDelay.y);
+        yield return new WaitForSeconds(Delay);
 
         StartCoroutine(WindType1());
     }
